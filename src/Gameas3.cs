@@ -1,0 +1,26 @@
+using UnityEngine;
+using UnityEngine.UI;
+
+public class BULLET : MonoBehaviour {
+
+	private float countdown=5f;
+
+	void Start () {
+		countdown = 5f;
+	}
+
+	void Update () {
+		if (gameObject.tag == "bulletvava") {
+			transform.Translate (Vector3.right * 0.061f);
+			if (countdown > 0) {
+				countdown -= Time.deltaTime;
+			} else {
+				Destroy (gameObject);
+			}
+		}
+	}
+
+	void OnTriggerEnter2D (Collider2D other) {
+		Destroy (gameObject);
+	}		
+}
