@@ -111,6 +111,10 @@ public class PLAYBUTTON : MonoBehaviour {
 			print ("LEVEL " + levelnumber);
 			Application.LoadLevel("level3_2");
 			break;
+		case 9:
+			print ("LEVEL " + levelnumber);
+			Application.LoadLevel("level3_3");
+			break;
 		case 10:
 			print ("LEVEL " + levelnumber);
 			Application.LoadLevel("LEVELGOLAST");

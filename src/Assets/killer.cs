@@ -20,9 +20,9 @@ public class killer : MonoBehaviour {
 
 	void FixedUpdate() {
 		if(up) {
-			transform.Translate(Vector3.up * speedrange[speed] * Time.deltaTime);
-		} else  {
 			transform.Translate(Vector3.down * speedrange[speed] * Time.deltaTime);
+		} else  {
+			transform.Translate(Vector3.up * speedrange[speed] * Time.deltaTime);
 		}
 
 		if(transform.position.y <= -2.68f) {
