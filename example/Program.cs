@@ -11,7 +11,7 @@ public static class Program {
 	const string Usage = "commands: click METHOD [N] | key escape | touch NAME [OTHER] | leave NAME [OTHER] | frames N";
 
 	public static void Main (string[] args) {
-		Application.persistentDataPath = args.Length > 0 ? args[0] : Directory.CreateDirectory (Path.Combine (AppContext.BaseDirectory, "save")).FullName;
+		Application.persistentDataPath = Directory.CreateDirectory (args.Length > 0 ? args[0] : Path.Combine (AppContext.BaseDirectory, "save")).FullName;
 		Start ("main");
 		Console.WriteLine (Usage);
 		Show ();

@@ -11,7 +11,7 @@ public class BULLET : MonoBehaviour {
 
 	void Update () {
 		if (gameObject.tag == "bulletvava") {
-			transform.Translate (Vector3.right * 0.061f);
+			transform.Translate (Vector3.right * 3.05f * Time.deltaTime);
 			if (countdown > 0) {
 				countdown -= Time.deltaTime;
 			} else {
