@@ -23,20 +23,20 @@ public class CHECKPOINT : MonoBehaviour {
 			string tempname = "CHECKPOINT.txt";
 			var sr = new FileInfo (templocationpath + "//" + tempname);
 			if (!sr.Exists) {
-				StreamWriter XXXX = sr.CreateText ();
-				XXXX.WriteLine(gameObject.transform.position.x);
-				XXXX.WriteLine(gameObject.transform.position.y);
-				XXXX.WriteLine("-3.0");
-				XXXX.WriteLine (Level1Script.coinscount);
-				XXXX.Close ();				
+				StreamWriter writer = sr.CreateText ();
+				writer.WriteLine(gameObject.transform.position.x);
+				writer.WriteLine(gameObject.transform.position.y);
+				writer.WriteLine("-3.0");
+				writer.WriteLine (Level1Script.coinscount);
+				writer.Close ();				
 			}else{
 				sr.Delete ();
-				StreamWriter XXXX = sr.CreateText();
-				XXXX.WriteLine(gameObject.transform.position.x);
-				XXXX.WriteLine(gameObject.transform.position.y);
-				XXXX.WriteLine("-3.0");
-				XXXX.WriteLine(Level1Script.coinscount);
-				XXXX.Close();
+				StreamWriter writer = sr.CreateText();
+				writer.WriteLine(gameObject.transform.position.x);
+				writer.WriteLine(gameObject.transform.position.y);
+				writer.WriteLine("-3.0");
+				writer.WriteLine(Level1Script.coinscount);
+				writer.Close();
 			}
 
 		}
@@ -46,17 +46,17 @@ public class CHECKPOINT : MonoBehaviour {
 		string tmpfilelocation = Application.persistentDataPath;
 		string tmpfilename = "CHECKPOINT.txt";
 		var sr = new FileInfo (tmpfilelocation + "//" + tmpfilename);
-		StreamReader XXXX;
+		StreamReader reader;
 		List<string> tempcheckpoints = new List<string> ();
 		if (!sr.Exists) {
 			tempcheckpoints.Add ("INITIAL");
 			return tempcheckpoints;
 		} else {
-			XXXX = sr.OpenText();
-			while (!XXXX.EndOfStream) {
-				tempcheckpoints.Add (XXXX.ReadLine ());
+			reader = sr.OpenText();
+			while (!reader.EndOfStream) {
+				tempcheckpoints.Add (reader.ReadLine ());
 			}
-			XXXX.Close ();
+			reader.Close ();
 			print (tempcheckpoints);
 			return tempcheckpoints;
 		}

@@ -10,9 +10,9 @@ public class FILESYSTEM : MonoBehaviour {
 		string tempname = "LEVEL.txt";
 		var sr = new FileInfo (templocationpath + "//" + tempname);
 		if (!sr.Exists) {
-			StreamWriter XXXX = sr.CreateText();
-			XXXX.Write("intro");
-			XXXX.Close();
+			StreamWriter writer = sr.CreateText();
+			writer.Write("intro");
+			writer.Close();
 		}
 	}
 	

@@ -60,23 +60,23 @@ public class LEVELFILTER : MonoBehaviour {
 		if (!sr.Exists) {
 			print ("no exist");
 		}else{
-			StreamReader XXXX = sr.OpenText();
-			string maxxx = XXXX.ReadLine();
-			XXXX.Close();
+			StreamReader reader = sr.OpenText();
+			string maxlevel = reader.ReadLine();
+			reader.Close();
 			if(Application.loadedLevelName=="levelSelect") {
-				if (maxxx.Contains("level2") || maxxx.Contains("level3") || maxxx.Contains("level4")) {	
+				if (maxlevel.Contains("level2") || maxlevel.Contains("level3") || maxlevel.Contains("level4")) {	
 					GameObject.Find("nextButton").SetActive(true);
 				}else{
 					GameObject.Find("nextButton").SetActive(false);
 				}
 			} else if(Application.loadedLevelName=="levelSelect2") {
-				if (maxxx.Contains("level3") || maxxx.Contains("level4")) {	
+				if (maxlevel.Contains("level3") || maxlevel.Contains("level4")) {	
 					GameObject.Find("nextButton").SetActive(true);
 				}else{
 					GameObject.Find("nextButton").SetActive(false);
 				}
 			} else if(Application.loadedLevelName=="levelSelect3") {
-				if (maxxx.Contains("level4")) {	
+				if (maxlevel.Contains("level4")) {	
 					GameObject.Find("nextButton").SetActive(true);
 				}else{
 					GameObject.Find("nextButton").SetActive(false);
@@ -84,7 +84,7 @@ public class LEVELFILTER : MonoBehaviour {
 			}
 			int pos=0;
 			for(int i =0; i<levels.Count;i++) {
-				if(maxxx==levels[i]) {
+				if(maxlevel==levels[i]) {
 					pos = i;
 				}
 			}

@@ -12,12 +12,12 @@ public class Level1Script : MonoBehaviour {
 	public static int coinscount;
 	public static int LEVEL_COINS;
 	public static int HEALTH = 3;
-	private GameObject[] getCount;
+	private GameObject[] coins;
 	
 
 	void Start () {
-		getCount = GameObject.FindGameObjectsWithTag ("coins");
-		print ("COINS = " + getCount.Length + " AND LEVEL = " + Application.loadedLevelName);
+		coins = GameObject.FindGameObjectsWithTag ("coins");
+		print ("COINS = " + coins.Length + " AND LEVEL = " + Application.loadedLevelName);
 		coinscount = 0;
 		HEALTH = 3;
 		LEVEL_CURRENT = Application.loadedLevelName;
@@ -55,11 +55,11 @@ public class Level1Script : MonoBehaviour {
 		GameObject fl = GameObject.Find ("FLAG");
 		if(fl!=null) {
 			CHECKPOINT ch = (CHECKPOINT)fl.GetComponent(typeof(CHECKPOINT));
-			List<string> dumm = ch.gotoLastCheckpoint();
-			if(dumm[0]!="INITIAL") {
+			List<string> checkpoint = ch.gotoLastCheckpoint();
+			if(checkpoint[0]!="INITIAL") {
 				GameObject.Find ("angryunni").transform.position = 
-					new Vector3(float.Parse(dumm[0]),float.Parse(dumm[1]),float.Parse(dumm[2]));
-				coinscount = int.Parse(dumm[3]);
+					new Vector3(float.Parse(checkpoint[0]),float.Parse(checkpoint[1]),float.Parse(checkpoint[2]));
+				coinscount = int.Parse(checkpoint[3]);
 			}
 		}
 	}

@@ -141,9 +141,9 @@ public class PLAYBUTTON : MonoBehaviour {
 		if (!sr.Exists) {
 			return "INITIAL";
 		}else{
-			StreamReader XXXX = sr.OpenText();
-			string levelread = XXXX.ReadLine();
-			XXXX.Close();
+			StreamReader reader = sr.OpenText();
+			string levelread = reader.ReadLine();
+			reader.Close();
 			return levelread; 
 		}
 	}

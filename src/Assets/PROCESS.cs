@@ -116,22 +116,22 @@ public class PROCESS : MonoBehaviour
 			string tempname1 = "MAX.txt";
 			var sr1 = new FileInfo (templocationpath1 + "//" + tempname1);
 			if(!sr1.Exists) {
-				StreamWriter XXXX = sr1.CreateText ();
-				XXXX.Write (level);
-				XXXX.Close ();
+				StreamWriter maxwriter = sr1.CreateText ();
+				maxwriter.Write (level);
+				maxwriter.Close ();
 			}
 			string templocationpath3 = Application.persistentDataPath;
 			string tempname3 = "LEVEL.txt";
 			var sr3 = new FileInfo (templocationpath3 + "//" + tempname3);
 			if (!sr3.Exists) {
-				StreamWriter XXXX = sr3.CreateText ();
-				XXXX.Write (level);
-				XXXX.Close ();
+				StreamWriter levelwriter = sr3.CreateText ();
+				levelwriter.Write (level);
+				levelwriter.Close ();
 			} else {
 				sr3.Delete ();
-				StreamWriter XXXX = sr3.CreateText ();
-				XXXX.Write (level);
-				XXXX.Close ();
+				StreamWriter levelwriter = sr3.CreateText ();
+				levelwriter.Write (level);
+				levelwriter.Close ();
 			}
 		}else{
 			print ("MAX EXISTS");
@@ -145,21 +145,21 @@ public class PROCESS : MonoBehaviour
 				string tempname1 = "MAX.txt";
 				var MAX=new FileInfo(templocationpath1+"//"+tempname1);
 				MAX.Delete();
-				StreamWriter XXXX = MAX.CreateText();
-				XXXX.Write(level);
-				XXXX.Close();
+				StreamWriter maxwriter = MAX.CreateText();
+				maxwriter.Write(level);
+				maxwriter.Close();
 				string templocationpath2 = Application.persistentDataPath;
 				string tempname2 = "LEVEL.txt";
 				var sr2 = new FileInfo (templocationpath2 + "//" + tempname2);
 				if (!sr2.Exists) {
-					StreamWriter XXXX1 = sr2.CreateText();
-					XXXX1.Write(level);
-					XXXX1.Close();
+					StreamWriter levelwriter = sr2.CreateText();
+					levelwriter.Write(level);
+					levelwriter.Close();
 				}else{
 					sr2.Delete();
-					StreamWriter XXXX2 = sr2.CreateText();
-					XXXX2.Write(level);
-					XXXX2.Close();
+					StreamWriter levelwriter = sr2.CreateText();
+					levelwriter.Write(level);
+					levelwriter.Close();
 					print ("LEVEL TXT EXISTS AND WRITE");
 				}
 			}else{
@@ -167,14 +167,14 @@ public class PROCESS : MonoBehaviour
 				string tempname2 = "LEVEL.txt";
 				var sr2 = new FileInfo (templocationpath2 + "//" + tempname2);
 				if (!sr2.Exists) {
-					StreamWriter XXXX1 = sr2.CreateText();
-					XXXX1.Write(level);
-					XXXX1.Close();
+					StreamWriter levelwriter = sr2.CreateText();
+					levelwriter.Write(level);
+					levelwriter.Close();
 				}else{
 					sr2.Delete();
-					StreamWriter XXXX2 = sr2.CreateText();
-					XXXX2.Write(level);
-					XXXX2.Close();
+					StreamWriter levelwriter = sr2.CreateText();
+					levelwriter.Write(level);
+					levelwriter.Close();
 					print ("LEVEL TXT EXISTS AND WRITE AND LESS THAN MAX");
 				}
 			}
@@ -188,9 +188,9 @@ public class PROCESS : MonoBehaviour
 		if (!sr.Exists) {
 			return "UNAVAILABLE";
 		}else{
-			StreamReader XXXX = sr.OpenText();
-			string maxlev = XXXX.ReadLine ();
-			XXXX.Close ();
+			StreamReader reader = sr.OpenText();
+			string maxlev = reader.ReadLine ();
+			reader.Close ();
 			return maxlev;
 		}
 	}
