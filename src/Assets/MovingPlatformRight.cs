@@ -12,8 +12,7 @@ public class MovingPlatformRight : MonoBehaviour {
 	
 	void FixedUpdate() {
 		if (rightside) {
-			Vector3 post = transform.position;
-			if(post.x>xpos+.7f){
+			if(transform.position.x>xpos+.7f){
 				rightside=false;
 			}
 			rigidbody2D.AddForce(new Vector2(2.5f,0));
